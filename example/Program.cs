@@ -73,21 +73,20 @@ class WallpaperSearch : PageViewModelBase
 {
     private const int PageSize = 2;
     private readonly List<Wallpaper> _all;
+    private List<Wallpaper> _matches = new List<Wallpaper>();
     public List<Wallpaper> Shown { get; private set; } = new List<Wallpaper>();
     public WallpaperSearch(List<Wallpaper> all) => _all = all;
 
-    private List<Wallpaper> Matches() =>
-        _all.Where(w => string.IsNullOrEmpty(Search) || w.Name.Contains(Search)).ToList();
-
     public override void LoadAll()
     {
-        AllCount = Matches().Count;
+        _matches = _all.Where(w => string.IsNullOrEmpty(Search) || w.Name.Contains(Search)).ToList();
+        AllCount = _matches.Count;
         PageCount = Math.Max(1, (AllCount + PageSize - 1) / PageSize);
         Load();
     }
 
     public override void Load() =>
-        Shown = Matches().Skip((PageIndex - 1) * PageSize).Take(PageSize).ToList();
+        Shown = _matches.Skip((PageIndex - 1) * PageSize).Take(PageSize).ToList();
 }
 
 class LocalStore : DbContext
